@@ -1,0 +1,88 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using Alnevan.UserControls;
+
+namespace Alnevan.Example
+{
+    /// <summary>
+    /// Plays the host program: opens the part named by the first argument and prints what it hands
+    /// back.
+    /// </summary>
+    public static class Program
+    {
+        [STAThread]
+        public static int Main(string[] args)
+        {
+            if (args.Length == 0)
+            {
+                Console.Error.WriteLine("usage: Example grid|progress ...");
+                return 2;
+            }
+            Application.EnableVisualStyles();
+            switch (args[0])
+            {
+                case "grid":
+                    return Grid(args);
+                case "progress":
+                    return Progress(args);
+                default:
+                    Console.Error.WriteLine("unknown part: " + args[0]);
+                    return 2;
+            }
+        }
+
+        /// <summary>grid &lt;dataset.xml&gt; [page]</summary>
+        private static int Grid(string[] args)
+        {
+            DataSet ds = new DataSet();
+            ds.ReadXml(args[1]);
+            DEMDataGridView grid = new DEMDataGridView { Dock = DockStyle.Fill };
+            grid.UsePageScrollingOnButtonUpDown = args.Length > 2 && args[2] == "page";
+            grid.SelectionChanged += (sender, e) =>
+            {
+                DataGridViewRow row = ((DataGridView)sender).CurrentRow;
+                if (row != null && row.DataBoundItem is DataRowView)
+                {
+                    Console.WriteLine("selected: " + string.Join(", ", ((DataRowView)row.DataBoundItem).Row.ItemArray));
+                }
+            };
+            // Bound once shown, as a host does when it opens the screen.
+            Show(grid, new Size(640, 480), () => grid.DataSource = ds.Tables[0]);
+            return 0;
+        }
+
+        /// <summary>progress &lt;max&gt; &lt;minTolerance&gt; &lt;maxTolerance&gt; &lt;value&gt; [accumulated] [linedup] [product] [quantity text]</summary>
+        private static int Progress(string[] args)
+        {
+            RecipeProgressBar bar = new RecipeProgressBar
+            {
+                MaxValue_Uom = int.Parse(args[1]),
+                MinToleranceLimitValue_Uom = int.Parse(args[2]),
+                MaxToleranceLimitValue_Uom = int.Parse(args[3]),
+                Value = int.Parse(args[4]),
+                AcumulatedValue_Uom = args.Length > 5 ? int.Parse(args[5]) : 0,
+                LinedUp = args.Length > 6 && bool.Parse(args[6]),
+                ProductNameLabel = args.Length > 7 ? args[7] : null,
+                QtyWtLabel = args.Length > 8 ? args[8] : null,
+                Dock = DockStyle.Fill
+            };
+            Show(bar, new Size(751, 44), null);
+            return 0;
+        }
+
+        private static void Show(Control part, Size clientSize, Action shown)
+        {
+            using (Form form = new Form { ClientSize = clientSize, Text = "Example" })
+            {
+                form.Controls.Add(part);
+                if (shown != null)
+                {
+                    form.Shown += (sender, e) => shown();
+                }
+                Application.Run(form);
+            }
+        }
+    }
+}
