@@ -1,8 +1,11 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Resources;
 using System.Windows.Forms;
+using Alnevan.Screens.TouchScreens.Common;
 using Alnevan.UserControls;
+using Produmex.Foundation.Globalization;
 
 namespace Alnevan.Example
 {
@@ -21,6 +24,8 @@ namespace Alnevan.Example
                 return 2;
             }
             Application.EnableVisualStyles();
+            // The host hands the screens' texts to the localizer.
+            Localizer.GUILocalizer = new Localizer(new ResourceManager("Alnevan.Screens.TouchScreens.Properties.Texts", typeof(DEMSelectionScreen).Assembly));
             switch (args[0])
             {
                 case "grid":

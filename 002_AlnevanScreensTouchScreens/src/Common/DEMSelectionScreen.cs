@@ -7,12 +7,8 @@ using Produmex.Foundation.WinGui.TouchScreen;
 using Produmex.Foundation.Data;
 using Produmex.Sbo.Logex.Data;
 using Produmex.Foundation.Globalization;
-using Produmex.Foundation.Exceptions;
 using Alnevan.Logex.BusinessLogic.Definitions;
 using Produmex.Foundation.Barcode;
-using DEMCOM;
-using Alnevan.Logex.Utilities.Definitions;
-using Alnevan.Logex.BusinessLogic.Rules;
 
 namespace Alnevan.Screens.TouchScreens.Common 
 {

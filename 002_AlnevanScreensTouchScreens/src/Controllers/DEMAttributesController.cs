@@ -12,7 +12,6 @@ using Alnevan.Logex.Screens;
 using Alnevan.Logex.Screens.Utilities;
 using Alnevan.Logex.Utilities;
 using Alnevan.Screens.TouchScreens.Common;
-using GS1AI;
 using Produmex.Foundation;
 using Produmex.Foundation.Globalization;
 using Produmex.Foundation.SlimScreen.WinGui.TouchScreen;

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Fensanix.Foundation.WinGui.TouchScreen;
+using Produmex.Foundation.WinGui.TouchScreen;
 
 namespace Alnevan.Screens.TouchScreens.Reception
 {
@@ -13,7 +13,7 @@ namespace Alnevan.Screens.TouchScreens.Reception
         ///
         private IContainer components = null;
 
-        private Fensanix.Foundation.WinGui.TouchScreen.DataGrid m_dgPO;
+        private Produmex.Foundation.WinGui.TouchScreen.DataGrid m_dgPO;
         private TextBoxWithHint m_txtPO;
         private StyledLabel lblPONumber;
         private TableLayoutPanel tableLayoutPanel1;
@@ -43,12 +43,12 @@ namespace Alnevan.Screens.TouchScreens.Reception
         /// </summary>
         private void InitializeComponent()
         {
-            this.m_dgPO = new Fensanix.Foundation.WinGui.TouchScreen.DataGrid();
-            this.m_txtPO = new Fensanix.Foundation.WinGui.TouchScreen.TextBoxWithHint();
-            this.lblPONumber = new Fensanix.Foundation.WinGui.TouchScreen.StyledLabel();
+            this.m_dgPO = new Produmex.Foundation.WinGui.TouchScreen.DataGrid();
+            this.m_txtPO = new Produmex.Foundation.WinGui.TouchScreen.TextBoxWithHint();
+            this.lblPONumber = new Produmex.Foundation.WinGui.TouchScreen.StyledLabel();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.lblPODueDate = new Fensanix.Foundation.WinGui.TouchScreen.StyledLabel();
-            this.lblSupplierRef = new Fensanix.Foundation.WinGui.TouchScreen.StyledLabel();
+            this.lblPODueDate = new Produmex.Foundation.WinGui.TouchScreen.StyledLabel();
+            this.lblSupplierRef = new Produmex.Foundation.WinGui.TouchScreen.StyledLabel();
             this.tableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -99,7 +99,7 @@ namespace Alnevan.Screens.TouchScreens.Reception
             this.lblPONumber.MaximumSize = new System.Drawing.Size(0, 30);
             this.lblPONumber.Name = "lblPONumber";
             this.lblPONumber.Size = new System.Drawing.Size(312, 29);
-            this.lblPONumber.Style = Fensanix.Foundation.WinGui.LabelStyle.SmallFont;
+            this.lblPONumber.Style = Produmex.Foundation.WinGui.LabelStyle.SmallFont;
             this.lblPONumber.TabIndex = 98;
             this.lblPONumber.Text = "PO Number";
             this.lblPONumber.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -132,7 +132,7 @@ namespace Alnevan.Screens.TouchScreens.Reception
             this.lblPODueDate.MaximumSize = new System.Drawing.Size(0, 30);
             this.lblPODueDate.Name = "lblPODueDate";
             this.lblPODueDate.Size = new System.Drawing.Size(314, 29);
-            this.lblPODueDate.Style = Fensanix.Foundation.WinGui.LabelStyle.SmallFont;
+            this.lblPODueDate.Style = Produmex.Foundation.WinGui.LabelStyle.SmallFont;
             this.lblPODueDate.TabIndex = 100;
             this.lblPODueDate.Text = "Due Date";
             this.lblPODueDate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -148,7 +148,7 @@ namespace Alnevan.Screens.TouchScreens.Reception
             this.lblSupplierRef.MaximumSize = new System.Drawing.Size(0, 30);
             this.lblSupplierRef.Name = "lblSupplierRef";
             this.lblSupplierRef.Size = new System.Drawing.Size(312, 29);
-            this.lblSupplierRef.Style = Fensanix.Foundation.WinGui.LabelStyle.SmallFont;
+            this.lblSupplierRef.Style = Produmex.Foundation.WinGui.LabelStyle.SmallFont;
             this.lblSupplierRef.TabIndex = 99;
             this.lblSupplierRef.Text = "Supplier Ref. ";
             this.lblSupplierRef.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;

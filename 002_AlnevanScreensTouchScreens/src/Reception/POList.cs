@@ -6,15 +6,14 @@ using System.Text;
 using System.Windows.Forms;
 using Alnevan.Logex.BusinessLogic.Definitions;
 using Alnevan.Screens.Interfaces.Reception;
-using Fensanix.Foundation;
-using Fensanix.Foundation.Barcode;
-using Fensanix.Foundation.Data;
-using Fensanix.Foundation.Diagnostics;
-using Fensanix.Foundation.SlimScreen.Interfaces.Definitions;
-using Fensanix.Foundation.SlimScreen.WinGui;
-using Fensanix.Foundation.SlimScreen.WinGui.TouchScreen;
-using Fensanix.Foundation.WinGui;
-using Fensanix.Foundation.WinGui.TouchScreen;
+using Produmex.Foundation;
+using Produmex.Foundation.Barcode;
+using Produmex.Foundation.Data;
+using Produmex.Foundation.Diagnostics;
+using Produmex.Foundation.SlimScreen.WinGui;
+using Produmex.Foundation.SlimScreen.WinGui.TouchScreen;
+using Produmex.Foundation.WinGui;
+using Produmex.Foundation.WinGui.TouchScreen;
 
 
 namespace Alnevan.Screens.TouchScreens.Reception
@@ -157,7 +156,7 @@ namespace Alnevan.Screens.TouchScreens.Reception
         /// <param name="e">Event arguments.</param>
         public override void InterceptKeyPress(KeyPressEventArgs e)
         {
-            Fensanix.Foundation.Validate.IsNotNull(e, "e");
+            Produmex.Foundation.Validate.IsNotNull(e, "e");
 
             // Enter only acts when the search box has focus, so a scanner suffix or a typed Enter
             // selects the highlighted order.
