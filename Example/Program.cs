@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
+using Alnevan.Logex.Utilities;
 using Alnevan.Screens.TouchScreens.Common;
+using Alnevan.Screens.TouchScreens.Controllers;
 using Alnevan.UserControls;
 using Produmex.Foundation.Globalization;
 
@@ -20,7 +23,7 @@ namespace Alnevan.Example
         {
             if (args.Length == 0)
             {
-                Console.Error.WriteLine("usage: Example grid|progress ...");
+                Console.Error.WriteLine("usage: Example grid|progress|select ...");
                 return 2;
             }
             Application.EnableVisualStyles();
@@ -32,6 +35,8 @@ namespace Alnevan.Example
                     return Grid(args);
                 case "progress":
                     return Progress(args);
+                case "select":
+                    return Select(args);
                 default:
                     Console.Error.WriteLine("unknown part: " + args[0]);
                     return 2;
@@ -74,6 +79,33 @@ namespace Alnevan.Example
                 Dock = DockStyle.Fill
             };
             Show(bar, new Size(751, 44), null);
+            return 0;
+        }
+
+        /// <summary>The columns each pick list shows.</summary>
+        private static readonly Dictionary<DEMEnumNavigationId, string[]> s_listColumns = new Dictionary<DEMEnumNavigationId, string[]>
+        {
+            { DEMEnumNavigationId.RSGroup, new[] { "GroupCode", "GroupName" } },
+            { DEMEnumNavigationId.SOGroup, new[] { "GroupCode", "GroupName" } },
+            { DEMEnumNavigationId.RSupplier, new[] { "SupplierCode", "SupplierName" } },
+            { DEMEnumNavigationId.SOSupplier, new[] { "SupplierCode", "SupplierName" } },
+            { DEMEnumNavigationId.PurchaseOrder, new[] { "PONumberAsString", "SupplierName", "DocDueDate", "SupplierReference" } },
+            { DEMEnumNavigationId.RItem, new[] { "ItemCode", "ItemName" } },
+            { DEMEnumNavigationId.RItemGroup, new[] { "ItmsGrpCod", "ItmsGrpNam" } },
+            { DEMEnumNavigationId.RBatch, new[] { "BatchNumber", "ItemCode", "Quantity" } },
+            { DEMEnumNavigationId.Countries, new[] { "Code", "Name" } },
+            { DEMEnumNavigationId.Plants, new[] { "Code", "Name" } }
+        };
+
+        /// <summary>select &lt;DEMEnumNavigationId&gt;</summary>
+        private static int Select(string[] args)
+        {
+            DEMEnumNavigationId id = (DEMEnumNavigationId)Enum.Parse(typeof(DEMEnumNavigationId), args[1]);
+            DEMSelectionScreensController.ShowScreen(id, new DEMSelectScreenSetParameter(), Localizer.GUILocalizer, null, new List<string>(s_listColumns[id]));
+            SelectedValue picked = DEMSelectionScreensController.GetSelectedValue();
+            Console.WriteLine(picked == null
+                ? "nothing picked"
+                : "Code=" + picked.Code + " Name=" + picked.Name + " DocObjType=" + picked.DocObjType + " EnteredBatch=" + picked.EnteredBatch);
             return 0;
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -9,13 +10,59 @@ namespace Alnevan.Tests
     /// </summary>
     internal static class UiHelper
     {
+        private static Exception s_failure;
+
         /// <summary>
         /// Clicks a control. Touch buttons are not selectable, so PerformClick would ignore them.
         /// </summary>
         public static void Tap(Control control)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Runs the action on the first visible form of type T once it shows, from inside the
+        /// modal loop that the code under test is about to start.
+        /// </summary>
+        public static void WhenShown<T>(Action<T> action) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form != null)
+                {
+                    timer.Dispose();
+                    Application.DoEvents();
+                    try
+                    {
+                        action(form);
+                    }
+                    catch (Exception ex)
+                    {
+                        // A failure must not leave a modal loop open: close every form.
+                        s_failure = ex;
+                        foreach (Form open in Application.OpenForms.Cast<Form>().Reverse().ToArray())
+                        {
+                            open.Close();
+                        }
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// Throws what a WhenShown action threw.
+        /// </summary>
+        public static void ThrowIfFailed()
+        {
+            Exception failure = s_failure;
+            s_failure = null;
+            if (failure != null)
+            {
+                throw new InvalidOperationException("A screen action failed", failure);
+            }
         }
 
         public static T Find<T>(Control parent, string name) where T : Control

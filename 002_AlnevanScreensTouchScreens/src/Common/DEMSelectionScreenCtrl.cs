@@ -30,7 +30,7 @@ namespace Alnevan.Screens.TouchScreens.Common
         private int pageNumber = 1;
         private int currentPage = 1;
 
-        string[] stringSeparators = new string[] { "\r\n" };
+        string[] stringSeparators = new string[] { Environment.NewLine };
 
         private DEMSelectScreenSetParameter m_SelectionParam = new DEMSelectScreenSetParameter();
 

@@ -1,0 +1,9 @@
+-- The company database's tables and columns that the pick-list queries read.
+CREATE TABLE OCRG (GroupCode INTEGER PRIMARY KEY, GroupName TEXT, GroupType TEXT);
+CREATE TABLE OCRD (CardCode TEXT PRIMARY KEY, CardName TEXT, CardType TEXT, GroupCode INTEGER);
+CREATE TABLE OPOR (DocEntry INTEGER PRIMARY KEY, DocNum INTEGER, CardName TEXT, DocDueDate TEXT, NumAtCard TEXT, ObjType TEXT, DocStatus TEXT);
+CREATE TABLE OITB (ItmsGrpCod INTEGER PRIMARY KEY, ItmsGrpNam TEXT);
+CREATE TABLE OITM (ItemCode TEXT PRIMARY KEY, ItemName TEXT, ItmsGrpCod INTEGER);
+CREATE TABLE OIBT (BatchNumber TEXT, ItemCode TEXT, Quantity REAL);
+CREATE TABLE OCRY (Code TEXT PRIMARY KEY, Name TEXT);
+CREATE TABLE PLANTS (Code TEXT PRIMARY KEY, Name TEXT);
