@@ -2,11 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
 using Alnevan.Logex.Utilities;
 using Alnevan.Screens.TouchScreens.Common;
+using Alnevan.Logex.BusinessLogic.Definitions;
 using Alnevan.Screens.TouchScreens.Controllers;
+using Alnevan.Screens.TouchScreens.Reception;
 using Alnevan.UserControls;
 using Produmex.Foundation.Globalization;
 
@@ -23,7 +26,7 @@ namespace Alnevan.Example
         {
             if (args.Length == 0)
             {
-                Console.Error.WriteLine("usage: Example grid|progress|select ...");
+                Console.Error.WriteLine("usage: Example grid|progress|select|receipt ...");
                 return 2;
             }
             Application.EnableVisualStyles();
@@ -37,6 +40,8 @@ namespace Alnevan.Example
                     return Progress(args);
                 case "select":
                     return Select(args);
+                case "receipt":
+                    return Receipt(args);
                 default:
                     Console.Error.WriteLine("unknown part: " + args[0]);
                     return 2;
@@ -106,6 +111,22 @@ namespace Alnevan.Example
             Console.WriteLine(picked == null
                 ? "nothing picked"
                 : "Code=" + picked.Code + " Name=" + picked.Name + " DocObjType=" + picked.DocObjType + " EnteredBatch=" + picked.EnteredBatch);
+            return 0;
+        }
+
+        /// <summary>receipt &lt;dataset.xml&gt; [GRPO|GoodsReceipt]</summary>
+        private static int Receipt(string[] args)
+        {
+            DataSet ds = new DataSet();
+            ds.ReadXml(args[1]);
+            DEMEnumGoodsReceiptScreen screenId = args.Length > 2 ? (DEMEnumGoodsReceiptScreen)Enum.Parse(typeof(DEMEnumGoodsReceiptScreen), args[2]) : DEMEnumGoodsReceiptScreen.GRPO;
+            using (DEMGoodsReceipt screen = new DEMGoodsReceipt())
+            {
+                DEMDocumentLineInfo line = screen.ShowScreenGoodsReceipt(CultureInfo.CurrentCulture, Localizer.GUILocalizer, null, "DMSG_TITLE_GOODS_RECEIPT", ds, screenId);
+                Console.WriteLine(line.SSCC == null && line.BatchNumber2 == null
+                    ? "no line returned"
+                    : "DocEntry=" + line.DocEntry + " Item=" + line.ItemDescription + " Batch1=" + line.BatchNumber1 + " Batch2=" + line.BatchNumber2 + " SSCC=" + line.SSCC);
+            }
             return 0;
         }
 

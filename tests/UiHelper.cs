@@ -21,6 +21,25 @@ namespace Alnevan.Tests
         }
 
         /// <summary>
+        /// Taps a grid row: selects it and raises the cell click the grid raises for a tap.
+        /// </summary>
+        public static void TapRow(DataGridView grid, int rowIndex)
+        {
+            grid.CurrentCell = grid.Rows[rowIndex].Cells[0];
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, rowIndex) });
+        }
+
+        /// <summary>
+        /// Types a character into a control as the keyboard would; true when it was swallowed.
+        /// </summary>
+        public static bool Type(Control control, char key)
+        {
+            KeyPressEventArgs e = new KeyPressEventArgs(key);
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+            return e.Handled;
+        }
+
+        /// <summary>
         /// Runs the action on the first visible form of type T once it shows, from inside the
         /// modal loop that the code under test is about to start.
         /// </summary>

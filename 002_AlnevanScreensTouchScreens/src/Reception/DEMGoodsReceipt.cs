@@ -48,7 +48,6 @@ namespace Alnevan.Screens.TouchScreens.Reception
             demGoodsReceiptCtrl.ScreenID = screenID;
             this.ShowDialog();
             BringToFront();
-            Close();
 
             return goodsReceiptItemInfo;
         }

@@ -7,8 +7,8 @@ namespace Produmex.Foundation.WinGui.TouchScreen
 {
     /// <summary>
     /// A grid for touch screens. It keeps the data's columns; with a ControlRowRenderer each row is
-    /// drawn by a new control of the renderer's type, and a row whose control is an active
-    /// IRenderControl gets the active colours.
+    /// drawn by a new control of the renderer's type (its labels' texts over the row), and a row
+    /// whose control is an active IRenderControl gets the active colours.
     /// </summary>
     public class DataGrid : Produmex.Foundation.WinGui.DataGrid
     {
@@ -26,6 +26,7 @@ namespace Produmex.Foundation.WinGui.TouchScreen
             m_grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             m_grid.CellClick += OnCellClick;
             m_grid.SelectionChanged += (sender, e) => OnSelectionChanged(sender, e);
+            m_grid.CellPainting += OnCellPainting;
             m_grid.RowPostPaint += OnRowPostPaint;
             Controls.Add(m_grid);
         }
@@ -103,6 +104,18 @@ namespace Produmex.Foundation.WinGui.TouchScreen
             }
         }
 
+        /// <summary>
+        /// With a renderer the cells keep their background and borders but not their values.
+        /// </summary>
+        private void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (ControlRowRenderer != null && e.RowIndex >= 0)
+            {
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Border | DataGridViewPaintParts.SelectionBackground);
+                e.Handled = true;
+            }
+        }
+
         private void OnRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             if (ControlRowRenderer == null)
@@ -123,14 +136,44 @@ namespace Produmex.Foundation.WinGui.TouchScreen
                     }
                 }
                 Rectangle bounds = new Rectangle(e.RowBounds.X, e.RowBounds.Y, m_grid.ClientSize.Width, e.RowBounds.Height);
-                visual.BackColor = row.Selected ? e.InheritedRowStyle.SelectionBackColor : e.InheritedRowStyle.BackColor;
                 visual.Size = bounds.Size;
-                using (Bitmap bitmap = new Bitmap(bounds.Width, bounds.Height))
+                Region clip = e.Graphics.Clip;
+                e.Graphics.SetClip(bounds);
+                // The row control's labels are drawn over the row, bottom of the z-order first.
+                for (int i = visual.Controls.Count - 1; i >= 0; i--)
                 {
-                    visual.DrawToBitmap(bitmap, new Rectangle(Point.Empty, bounds.Size));
-                    e.Graphics.DrawImage(bitmap, bounds.Location);
+                    Label label = visual.Controls[i] as Label;
+                    if (label != null)
+                    {
+                        Rectangle area = label.Bounds;
+                        area.Offset(bounds.Location);
+                        TextRenderer.DrawText(e.Graphics, label.Text, label.Font, area, label.ForeColor, Flags(label.TextAlign));
+                    }
                 }
+                e.Graphics.Clip = clip;
             }
+        }
+
+        private static TextFormatFlags Flags(ContentAlignment align)
+        {
+            TextFormatFlags flags = TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix;
+            if ((align & (ContentAlignment.TopCenter | ContentAlignment.MiddleCenter | ContentAlignment.BottomCenter)) != 0)
+            {
+                flags |= TextFormatFlags.HorizontalCenter;
+            }
+            else if ((align & (ContentAlignment.TopRight | ContentAlignment.MiddleRight | ContentAlignment.BottomRight)) != 0)
+            {
+                flags |= TextFormatFlags.Right;
+            }
+            if ((align & (ContentAlignment.MiddleLeft | ContentAlignment.MiddleCenter | ContentAlignment.MiddleRight)) != 0)
+            {
+                flags |= TextFormatFlags.VerticalCenter;
+            }
+            else if ((align & (ContentAlignment.BottomLeft | ContentAlignment.BottomCenter | ContentAlignment.BottomRight)) != 0)
+            {
+                flags |= TextFormatFlags.Bottom;
+            }
+            return flags;
         }
     }
 }
