@@ -8,10 +8,13 @@ using System.Windows.Forms;
 using Alnevan.Logex.Utilities;
 using Alnevan.Screens.TouchScreens.Common;
 using Alnevan.Logex.BusinessLogic.Definitions;
+using Alnevan.Screens.Interfaces.Reception;
 using Alnevan.Screens.TouchScreens.Controllers;
 using Alnevan.Screens.TouchScreens.Reception;
 using Alnevan.UserControls;
 using Produmex.Foundation.Globalization;
+using DataGridControlRowRenderer = Produmex.Foundation.WinGui.DataGridControlRowRenderer;
+using DataGridControlRowRendererPropertyMapping = Produmex.Foundation.WinGui.DataGridControlRowRendererPropertyMapping;
 
 namespace Alnevan.Example
 {
@@ -26,7 +29,7 @@ namespace Alnevan.Example
         {
             if (args.Length == 0)
             {
-                Console.Error.WriteLine("usage: Example grid|progress|select|receipt ...");
+                Console.Error.WriteLine("usage: Example grid|progress|select|receipt|polist|podetails ...");
                 return 2;
             }
             Application.EnableVisualStyles();
@@ -42,6 +45,10 @@ namespace Alnevan.Example
                     return Select(args);
                 case "receipt":
                     return Receipt(args);
+                case "polist":
+                    return PoList(args);
+                case "podetails":
+                    return PoDetails(args);
                 default:
                     Console.Error.WriteLine("unknown part: " + args[0]);
                     return 2;
@@ -128,6 +135,68 @@ namespace Alnevan.Example
                     : "DocEntry=" + line.DocEntry + " Item=" + line.ItemDescription + " Batch1=" + line.BatchNumber1 + " Batch2=" + line.BatchNumber2 + " SSCC=" + line.SSCC);
             }
             return 0;
+        }
+
+        /// <summary>polist &lt;dataset.xml&gt;: the example is the list's reply channel.</summary>
+        private static int PoList(string[] args)
+        {
+            DataSet ds = new DataSet();
+            ds.ReadXml(args[1]);
+            POList list = new POList { Dock = DockStyle.Fill };
+            list.ReplyChannel = new PrintedReplies(list);
+            list.TitleKey = "DMSG_TITLE_PO_LIST";
+            list.POListDS = ds;
+            Show(list, new Size(1024, 768), null);
+            return 0;
+        }
+
+        /// <summary>podetails &lt;dataset.xml&gt;: PO lines drawn by PODetailsDGLineVisualizer.</summary>
+        private static int PoDetails(string[] args)
+        {
+            DataSet ds = new DataSet();
+            ds.ReadXml(args[1]);
+            DataGridControlRowRenderer renderer = new DataGridControlRowRenderer(typeof(PODetailsDGLineVisualizer));
+            foreach (DataColumn column in ds.Tables[0].Columns)
+            {
+                renderer.PropertyMappings.Add(new DataGridControlRowRendererPropertyMapping(column.ColumnName, column.ColumnName));
+            }
+            Produmex.Foundation.WinGui.TouchScreen.DataGrid grid = new Produmex.Foundation.WinGui.TouchScreen.DataGrid
+            {
+                Dock = DockStyle.Fill,
+                RowHeight = 60,
+                ControlRowRenderer = renderer,
+                ActiveBackGroundColor = Color.FromArgb(245, 40, 40),
+                ActiveAlternateBackGroundColor = Color.FromArgb(255, 70, 70)
+            };
+            Show(grid, new Size(1024, 400), () => grid.DataSource = ds.Tables[0]);
+            return 0;
+        }
+
+        private sealed class PrintedReplies : IDemPOListScreenDemReply
+        {
+            private readonly Control m_screen;
+
+            public PrintedReplies(Control screen)
+            {
+                m_screen = screen;
+            }
+
+            public void POSelected(string docObjType, int poId)
+            {
+                Console.WriteLine("POSelected " + docObjType + " " + poId);
+                m_screen.FindForm().Close();
+            }
+
+            public void BackRequested()
+            {
+                Console.WriteLine("BackRequested");
+                m_screen.FindForm().Close();
+            }
+
+            public void RefreshRequested()
+            {
+                Console.WriteLine("RefreshRequested");
+            }
         }
 
         private static void Show(Control part, Size clientSize, Action shown)

@@ -163,7 +163,6 @@ namespace Alnevan.UserControls
             this.Controls.Add(this.m_tblPanelUpDown);
             this.Controls.Add(this.m_dataGridView);
             this.Name = "DEMDataGridView";
-            this.Size = new System.Drawing.Size(640, 480);
             this.m_tblPanelUpDown.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.m_dataGridView)).EndInit();
             this.ResumeLayout(false);

@@ -167,7 +167,7 @@ namespace Alnevan.Screens.TouchScreens.Reception
                     // If GRPO selection screen is not displayed, but list has only one GRPO, we select the first (only) one
                     if ((m_dgPO.DataSource is DataTable) && (((DataTable)m_dgPO.DataSource).Rows.Count == 1))
                     {
-                        SendPOSelected();
+                        m_dgPO.DataGridView.Rows[0].Selected = true;
                     }
                     SendPOSelected();
                 }

@@ -63,6 +63,14 @@ namespace Produmex.Foundation.SlimScreen.WinGui.TouchScreen
             EnableToolBarButtons(ToolBarButtons.None);
         }
 
+        /// <summary>
+        /// The size of the touch screens the screens are laid out for.
+        /// </summary>
+        protected override Size DefaultSize
+        {
+            get { return new Size(1024, 768); }
+        }
+
         public string Title
         {
             get { return m_lblTitle.Text; }
@@ -101,11 +109,13 @@ namespace Produmex.Foundation.SlimScreen.WinGui.TouchScreen
         }
 
         /// <summary>
-        /// The text of a key in the screen's localizer; with none, or no text, the key itself.
+        /// The text of a key in the screen's localizer, else the GUI localizer; with neither, or no
+        /// text, the key itself.
         /// </summary>
         protected string GetMessage(string key)
         {
-            return ScreenLocalizer == null ? key : ScreenLocalizer.ResourceStore.GetValue<string>(key);
+            Localizer localizer = ScreenLocalizer ?? Localizer.GUILocalizer;
+            return localizer == null ? key : localizer.ResourceStore.GetValue<string>(key);
         }
 
         /// <summary>

@@ -22,6 +22,11 @@ namespace Produmex.Foundation.WinGui
 
         public event EventHandler SelectionChanged;
 
+        protected override System.Drawing.Size DefaultSize
+        {
+            get { return new System.Drawing.Size(640, 480); }
+        }
+
         public object DataSource
         {
             get { return DataGridViewInternal.DataSource; }
