@@ -13,6 +13,7 @@ using Alnevan.Screens.TouchScreens.Controllers;
 using Alnevan.Screens.TouchScreens.Reception;
 using Alnevan.UserControls;
 using Produmex.Foundation.Globalization;
+using Produmex.Sbo.Logex.Data.DataObjects;
 using DataGridControlRowRenderer = Produmex.Foundation.WinGui.DataGridControlRowRenderer;
 using DataGridControlRowRendererPropertyMapping = Produmex.Foundation.WinGui.DataGridControlRowRendererPropertyMapping;
 
@@ -29,7 +30,7 @@ namespace Alnevan.Example
         {
             if (args.Length == 0)
             {
-                Console.Error.WriteLine("usage: Example grid|progress|select|receipt|polist|podetails ...");
+                Console.Error.WriteLine("usage: Example grid|progress|select|receipt|polist|podetails|attributes ...");
                 return 2;
             }
             Application.EnableVisualStyles();
@@ -49,6 +50,8 @@ namespace Alnevan.Example
                     return PoList(args);
                 case "podetails":
                     return PoDetails(args);
+                case "attributes":
+                    return Attributes(args);
                 default:
                     Console.Error.WriteLine("unknown part: " + args[0]);
                     return 2;
@@ -169,6 +172,27 @@ namespace Alnevan.Example
                 ActiveAlternateBackGroundColor = Color.FromArgb(255, 70, 70)
             };
             Show(grid, new Size(1024, 400), () => grid.DataSource = ds.Tables[0]);
+            return 0;
+        }
+
+        /// <summary>attributes &lt;file&gt;: on OK prints the attributes that have a value.</summary>
+        private static int Attributes(string[] args)
+        {
+            DEMAttributesController controller = new DEMAttributesController(Localizer.GUILocalizer);
+            TabControl tabs = new TabControl { Dock = DockStyle.Fill };
+            Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom, Height = 50 };
+            ok.Click += (sender, e) =>
+            {
+                foreach (ItemTransactionalBatchAttributeInfo attribute in controller.GetAttributesWithValues())
+                {
+                    Console.WriteLine(attribute.BatchAttributeCode + "=" + attribute.AttributeValue + " " + attribute.ValueConvertor + (attribute.IsLinkedToBatch ? " linked to batch" : string.Empty));
+                }
+                ok.FindForm().Close();
+            };
+            Panel panel = new Panel { Dock = DockStyle.Fill };
+            panel.Controls.Add(tabs);
+            panel.Controls.Add(ok);
+            Show(panel, new Size(800, 560), () => AttributesHost.Populate(controller, AttributesHost.Read(args[1]), tabs, false));
             return 0;
         }
 
