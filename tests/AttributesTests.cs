@@ -60,6 +60,7 @@ namespace Alnevan.Tests
             {
                 Attribute("Origin", "Country", screen: "SelScreCountries", mandatory: true),
                 Attribute("Origin", "Plant", screen: "SelScrePlants"),
+                Attribute("Origin", "KillDate", "CONVDTTM"),
                 Attribute("Quality", "Fat", "CONVDBL"),
                 Attribute("Quality", "Grade")
             }, false, out tabs))
@@ -77,13 +78,20 @@ namespace Alnevan.Tests
                     UiHelper.Tap(UiHelper.Find<Button>(editor, "m_btnOk"));
                 });
                 UiHelper.Tap(Field(tabs, "Fat"));
+                UiHelper.WhenShown<DatePicker>(picker =>
+                {
+                    UiHelper.Find<MonthCalendar>(picker, "m_calendar").SetDate(new DateTime(2026, 12, 1));
+                    UiHelper.Tap(UiHelper.Find<Button>(picker, "m_btnOk"));
+                });
+                UiHelper.Tap(Field(tabs, "KillDate"));
                 UiHelper.ThrowIfFailed();
                 Assert.Equal("Germany", Field(tabs, "Country").Text);
                 Assert.Equal("P02", Field(tabs, "Plant").Text);
             }
             Assert.Equal("Enter a number", rejected);
             ItemTransactionalBatchAttributeInfo[] values = controller.GetAttributesWithValues();
-            Assert.Equal(new[] { "Country=Germany CONVSTR True", "Plant=P02 CONVSTR True", "Fat=12 CONVDBL False" },
+            string killDate = new DateTime(2026, 12, 1).ToString("d");
+            Assert.Equal(new[] { "Country=Germany CONVSTR True", "Plant=P02 CONVSTR True", "KillDate=" + killDate + " CONVDTTM True", "Fat=12 CONVDBL False" },
                 values.Select(v => v.BatchAttributeCode + "=" + v.AttributeValue + " " + v.ValueConvertor + " " + v.IsLinkedToBatch));
         }
 
