@@ -161,13 +161,7 @@ static class Tds
         w.Write(new byte[] { 0x74, 0x00, 0x00, 0x04 });
         WriteBVarChar(w, "CompanyDb");
         w.Write(new byte[] { 0x0E, 0x00, 0x00, 0x00 });
-        MemoryStream message = new MemoryStream();
-        BinaryWriter m = new BinaryWriter(message);
-        m.Write((byte)0xAD);
-        m.Write((ushort)body.Length);
-        m.Write(body.ToArray());
-        WriteDone(m, 0x0000, 0x0000, 0);
-        return message.ToArray();
+        return TokenThenDone(0xAD, body, 0x0000);
     }
 
     /// <summary>
@@ -337,12 +331,20 @@ static class Tds
         WriteBVarChar(b, "CompanyDb");
         WriteBVarChar(b, string.Empty);
         b.Write(1);
+        return TokenThenDone(0xAA, body, 0x0002);
+    }
+
+    /// <summary>
+    /// A token with a length, then DONE with the given status.
+    /// </summary>
+    private static byte[] TokenThenDone(byte token, MemoryStream body, ushort doneStatus)
+    {
         MemoryStream message = new MemoryStream();
         BinaryWriter w = new BinaryWriter(message);
-        w.Write((byte)0xAA);
+        w.Write(token);
         w.Write((ushort)body.Length);
         w.Write(body.ToArray());
-        WriteDone(w, 0x0002, 0x0000, 0);
+        WriteDone(w, doneStatus, 0x0000, 0);
         return message.ToArray();
     }
 
