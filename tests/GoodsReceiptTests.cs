@@ -1,8 +1,10 @@
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Alnevan.Logex.BusinessLogic.Definitions;
+using Alnevan.Logex.DataLayer;
 using Alnevan.Logex.Utilities;
 using Alnevan.Screens.TouchScreens.Reception;
 using DataGrid = Produmex.Foundation.WinGui.TouchScreen.DataGrid;
@@ -101,18 +103,13 @@ namespace Alnevan.Tests
         [Fact]
         public void ALineIsFoundBySsccAndSecondBatch()
         {
-            var lines = DEMConvertDSToObjectLines(Lines(
+            List<DEMDocumentLineInfo> lines = DEMConvertDSToObject.ConvertDSGReceiptToDocLineInfo(Lines(
                 new[] { "1", null, null, "A", null, "K-1", "S1" },
                 new[] { "2", null, null, "B", null, null, "S1" },
                 new[] { "3", null, null, "C", null, "K-1", "S2" }));
             Assert.Equal(3, Helpers.FindInCollection(lines, "S2", "K-1").DocEntry);
             Assert.Equal(2, Helpers.FindInCollection(lines, "S1", "").DocEntry);
             Assert.Null(Helpers.FindInCollection(lines, "S3", "K-1"));
-        }
-
-        private static System.Collections.Generic.List<DEMDocumentLineInfo> DEMConvertDSToObjectLines(DataSet ds)
-        {
-            return Alnevan.Logex.DataLayer.DEMConvertDSToObject.ConvertDSGReceiptToDocLineInfo(ds);
         }
 
         [Fact]
