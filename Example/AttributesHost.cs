@@ -54,12 +54,10 @@ namespace Alnevan.Example
         public static void Populate(DEMAttributesController controller, List<DEMAttributesType> attributes, TabControl tabs, bool isPOLineClosed)
         {
             controller.PopulateAttributes(attributes, tabs, TemplatePage(), isPOLineClosed);
-            // Mono's TabControl leaves hidden the page that takes the removed template's place;
-            // selecting it again shows it.
-            if (tabs.TabCount > 1)
+            // Mono's TabControl leaves hidden the page that takes the removed template's place.
+            if (tabs.SelectedTab != null)
             {
-                tabs.SelectedIndex = 1;
-                tabs.SelectedIndex = 0;
+                tabs.SelectedTab.Show();
             }
         }
 
