@@ -11,7 +11,7 @@ namespace Alnevan.Screens.TouchScreens.Common
     /// </summary>
     public class DatePicker : Form
     {
-        private readonly MonthCalendar m_calendar = new MonthCalendar { Name = "m_calendar", MaxSelectionCount = 1 };
+        private readonly MonthCalendar m_calendar = new MonthCalendar { Name = "m_calendar", MaxSelectionCount = 1, Font = new Font("Verdana", 12F) };
         private readonly Button m_btnOk = new Button { Name = "m_btnOk", Text = "OK", Size = new Size(120, 50), DialogResult = DialogResult.OK };
         private readonly Button m_btnCancel = new Button { Name = "m_btnCancel", Text = "Cancel", Size = new Size(120, 50), DialogResult = DialogResult.Cancel };
 
@@ -20,10 +20,10 @@ namespace Alnevan.Screens.TouchScreens.Common
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 60, FlowDirection = FlowDirection.RightToLeft };
             buttons.Controls.Add(m_btnCancel);
             buttons.Controls.Add(m_btnOk);
-            m_calendar.Dock = DockStyle.Fill;
             Controls.Add(m_calendar);
             Controls.Add(buttons);
-            ClientSize = new Size(300, 260);
+            // The calendar keeps the size that holds its days; the button row goes below it.
+            ClientSize = new Size(Math.Max(m_calendar.Width, 2 * (m_btnOk.Width + m_btnOk.Margin.Horizontal)), m_calendar.Height + buttons.Height);
             StartPosition = FormStartPosition.CenterScreen;
             AcceptButton = m_btnOk;
             CancelButton = m_btnCancel;
