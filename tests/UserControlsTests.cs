@@ -15,9 +15,10 @@ namespace Alnevan.Tests
         {
             DataTable table = new DataTable();
             table.Columns.Add("ItemCode");
+            table.Columns.Add("ValidFor");
             for (int i = 0; i < rows; i++)
             {
-                table.Rows.Add("ITM" + i);
+                table.Rows.Add("ITM" + i, i % 2 == 0 ? "Y" : "N");
             }
             Form form = new Form { ClientSize = new Size(640, 480) };
             grid = new DEMDataGridView { Dock = DockStyle.Fill, UsePageScrollingOnButtonUpDown = page };
@@ -98,6 +99,18 @@ namespace Alnevan.Tests
 
                 Assert.True(grid.ProcessKey(Keys.PageDown));
                 Assert.Equal(inner.DisplayedRowCount(false), FirstRow(grid));
+            }
+        }
+
+        [Fact]
+        public void ValidForCellsShowTheirOwnValue()
+        {
+            DEMDataGridView grid;
+            using (ShowGrid(2, false, out grid))
+            {
+                DataGridView inner = UiHelper.Find<DataGridView>(grid, "m_dataGridView");
+                Assert.Equal("Y", inner.Rows[0].Cells["ValidFor"].FormattedValue);
+                Assert.Equal("N", inner.Rows[1].Cells["ValidFor"].FormattedValue);
             }
         }
     }

@@ -58,7 +58,7 @@ namespace Alnevan.UserControls
             //Enforcing string formatting.
             if (this.m_dataGridView.Columns[e.ColumnIndex].Name == "ValidFor")
             {
-                e.Value = 1;
+                e.Value = Convert.ToString(e.Value);
             }
 
             e.FormattingApplied = false;
