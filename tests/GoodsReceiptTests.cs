@@ -1,7 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Alnevan.Logex.BusinessLogic.Definitions;
 using Alnevan.Logex.DataLayer;
@@ -70,6 +72,32 @@ namespace Alnevan.Tests
             Assert.Equal("5001", poNumber);
             Assert.Equal(7002, line.DocEntry);
             Assert.Equal("024", line.SSCC);
+        }
+
+        [Fact]
+        public void APurchaseOrderScreenLoadsWithNoLinesOrALineWithoutPurchaseOrder()
+        {
+            Exception thrown = null;
+            string poNumber = null;
+            ThreadExceptionEventHandler caught = (sender, e) => thrown = e.Exception;
+            Application.ThreadException += caught;
+            try
+            {
+                UiHelper.WhenShown<DEMGoodsReceipt>(form => form.Close());
+                Show(new DEMGoodsReceipt(), new DataSet());
+                UiHelper.WhenShown<DEMGoodsReceipt>(form =>
+                {
+                    poNumber = UiHelper.Find<StyledLabel>(form, "lblPONumValue").Text;
+                    form.Close();
+                });
+                Show(new DEMGoodsReceipt(), Lines(new[] { "7001", null, "2026-12-14", "Beef carcass", "B1", "K-17", "017" }));
+            }
+            finally
+            {
+                Application.ThreadException -= caught;
+            }
+            Assert.Null(thrown);
+            Assert.Equal(string.Empty, poNumber);
         }
 
         [Fact]

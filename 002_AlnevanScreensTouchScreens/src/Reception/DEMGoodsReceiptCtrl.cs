@@ -90,16 +90,19 @@ namespace Alnevan.Screens.TouchScreens.Reception
                 dgGoodsReceipt.DataGridView.RowHeightInfoNeeded += DataGridView_RowHeightInfoNeeded;
             }
 
-            // The GRPO branch reads the first line's DocDate and BaseEntry.Value, so it expects at
-            // least one line with a BaseEntry value. The PO number and due date come from that
-            // line, not from the PONumber or PODueDate properties.
+            // The GRPO branch reads the first line's DocDate and BaseEntry; with no lines the labels
+            // keep their designer text, and a line without a BaseEntry shows no PO number. The PO
+            // number and due date come from that line, not from the PONumber or PODueDate properties.
             if (ScreenID == DEMEnumGoodsReceiptScreen.GRPO) 
             {
-                if (!string.IsNullOrEmpty(m_GoodsReceiptLines[0].DocDate))
+                if (m_GoodsReceiptLines.Count > 0 && !string.IsNullOrEmpty(m_GoodsReceiptLines[0].DocDate))
                 {
                     lblPODueDateValue.Text = m_GoodsReceiptLines[0].DocDate;
                 }
-                lblPONumValue.Text = Convert.ToString(m_GoodsReceiptLines[0].BaseEntry.Value);
+                if (m_GoodsReceiptLines.Count > 0)
+                {
+                    lblPONumValue.Text = Convert.ToString(m_GoodsReceiptLines[0].BaseEntry);
+                }
             }
             else
             {
