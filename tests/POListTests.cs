@@ -39,7 +39,7 @@ namespace Alnevan.Tests
                 table.Columns.Add(column);
             }
             table.Rows.Add("1", "5001", "Northern Beef Ltd", "NB-77", "2026-12-18", "Chilled", "22");
-            table.Rows.Add("3", "5003", "Valley Pork Co", "VP-1", "2026-12-19", "", "22");
+            table.Rows.Add("3", "5003", "Valley Pork Co", "VP-10%", "2026-12-19", "", "22");
             table.Rows.Add("4", "5004", "O'Brien Meats [IE]", "OB-9", "2026-12-22", "Dock 2", "22");
             DataSet ds = new DataSet();
             ds.Tables.Add(table);
@@ -84,8 +84,24 @@ namespace Alnevan.Tests
                 Assert.Equal(1, Rows(list).RowCount);
                 search.Text = "NB-";
                 Assert.Equal(1, Rows(list).RowCount);
+                search.Text = "0%";
+                Assert.Equal(1, Rows(list).RowCount);
                 Assert.True(UiHelper.Type(search, '#'));
                 Assert.False(UiHelper.Type(search, '\''));
+            }
+        }
+
+        [Fact]
+        public void AListWithNoTableStillTakesTyping()
+        {
+            POList list = new POList { Dock = DockStyle.Fill, ReplyChannel = this, POListDS = new DataSet() };
+            using (Form form = new Form())
+            {
+                form.Controls.Add(list);
+                form.Show();
+                Application.DoEvents();
+                UiHelper.Find<TextBox>(list, "m_txtPO").Text = "5001";
+                Assert.Equal(0, Rows(list).RowCount);
             }
         }
 

@@ -30,8 +30,8 @@ namespace Alnevan.Screens.TouchScreens.Reception
 
         private IDemPOListScreenDemReply m_replyChannel;
         /// <summary>
-        /// This starts as an empty data set so OnLoad can check Tables.Count before POListDS is
-        /// set. m_txtPO_TextChanged reads Tables[0] without such a check.
+        /// This starts as an empty data set so OnLoad and m_txtPO_TextChanged can check
+        /// Tables.Count before POListDS is set.
         /// </summary>
         private DataSet m_dsPO = new DataSet();
         
@@ -183,6 +183,12 @@ namespace Alnevan.Screens.TouchScreens.Reception
         /// <param name="e">Parameters of the event</param>
         private void m_txtPO_TextChanged(object sender, EventArgs e)
         {
+            // An empty data set, as OnLoad allows, has no table to filter.
+            if (m_dsPO.Tables.Count == 0)
+            {
+                return;
+            }
+
             // create first part of filter for the PO number column
             string filter = KnownDataSets.PurchaseOrderDataSet.Columns.PO_NUMBER_ASSTRING.Name +
                 " like '*" + EscapeFilterValue(BarcodeHelper.StripAimIds(m_txtPO.Text)) + "*'";
@@ -245,11 +251,13 @@ namespace Alnevan.Screens.TouchScreens.Reception
                     case '\'':
                         sb.Append("''");
                         break;
-                    // Inside a LIKE pattern, brackets are escaped by wrapping each one in
-                    // brackets, so "[" becomes "[[]" and "]" becomes "[]]". This keeps '*' and '%'
-                    // usable as wildcards.
+                    // Inside a LIKE pattern, brackets and the wildcards '*' and '%' are escaped by
+                    // wrapping each one in brackets, so "[" becomes "[[]" and "%" becomes "[%]".
+                    // A typed or scanned '%' is then searched for as it is.
                     case '[':
                     case ']':
+                    case '*':
+                    case '%':
                         sb.Append('[').Append(c).Append(']');
                         break;
                     default:
