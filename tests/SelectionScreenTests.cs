@@ -88,12 +88,13 @@ namespace Alnevan.Tests
         }
 
         [Fact]
-        public void TypedSearchTextQueriesTheListAgain()
+        public void TypedSearchTextQueriesTheListAgainFromItsFirstPage()
         {
             string[] found = null;
-            string filter = null;
+            string filter = null, pages = null;
             UiHelper.WhenShown<DEMSelectionScreen>(form =>
             {
+                UiHelper.Tap(UiHelper.Find<Button>(Screen(), "btnScrollDown"));
                 UiHelper.WhenShown<DEMTextEditorScreen>(editor =>
                 {
                     UiHelper.Find<TextBox>(editor, "m_txtValue").Text = "land";
@@ -102,11 +103,56 @@ namespace Alnevan.Tests
                 UiHelper.Tap(Screen().txtSearch);
                 found = Values().Select(b => b.Text.Split('\n')[1]).ToArray();
                 filter = UiHelper.Find<Label>(Screen(), "lblFilterNameVal").Text;
+                pages = UiHelper.Find<Label>(Screen(), "lblPage").Text;
                 UiHelper.Tap(UiHelper.Find<Button>(Screen(), "m_btnBack"));
             });
             Show(DEMEnumNavigationId.Countries, "Code", "Name");
             Assert.Equal("land", filter);
+            Assert.Equal("Total Records:  5  Page 1 of 1", pages);
             Assert.Equal(new[] { "Ireland", "Netherlands", "New Zealand", "Poland", "Switzerland" }, found);
+        }
+
+        [Fact]
+        public void TheNewOrderSupplierGroupsOfferAllSupplierGroupsNotItemGroups()
+        {
+            bool supplierGroups = false, itemGroups = true;
+            UiHelper.WhenShown<DEMSelectionScreen>(form =>
+            {
+                supplierGroups = UiHelper.Find<Button>(Screen(), "btnShowSupplierGroup").Visible;
+                itemGroups = UiHelper.Find<Button>(Screen(), "btnShowAllItemsGroup").Visible;
+                UiHelper.Tap(UiHelper.Find<Button>(Screen(), "m_btnBack"));
+            });
+            Show(DEMEnumNavigationId.SOGroup, "GroupCode", "GroupName");
+            Assert.True(supplierGroups);
+            Assert.False(itemGroups);
+        }
+
+        [Fact]
+        public void WithNoBatchInStockTheBatchListSaysSoOnce()
+        {
+            int messages = 0, batches = -1;
+            UiHelper.WhenShown<Form>(box =>
+            {
+                messages++;
+                box.Close();
+                UiHelper.WhenShown<DEMSelectionScreen>(form =>
+                {
+                    batches = Values().Length;
+                    UiHelper.Tap(UiHelper.Find<Button>(Screen(), "m_btnBack"));
+                });
+            });
+            // Takes every batch out of stock for this case only.
+            Run("UPDATE OIBT SET Quantity = Quantity - 1000");
+            try
+            {
+                Show(DEMEnumNavigationId.RBatch, "BatchNumber", "ItemCode", "Quantity");
+            }
+            finally
+            {
+                Run("UPDATE OIBT SET Quantity = Quantity + 1000");
+            }
+            Assert.Equal(1, messages);
+            Assert.Equal(0, batches);
         }
 
         private static DataTable Run(string sql)

@@ -113,7 +113,7 @@ namespace Alnevan.Screens.TouchScreens.Common
                     break;
 
                 case DEMEnumScreens.SupplierGroupFilterForCreatingNewPO:
-                    btnShowAllItemsGroup.Visible = true;
+                    btnShowSupplierGroup.Visible = true;
                     break;
 
                 case DEMEnumScreens.SupplierFilterForCreatingNewPO:
@@ -306,7 +306,7 @@ namespace Alnevan.Screens.TouchScreens.Common
 
         private void RemoveAutomaticallyAddedRows()
         {
-            for (int i = 1; i < tbSelectionScreen.RowCount - 1; i++)
+            for (int i = 1; i < tbSelectionScreen.RowCount; i++)
             {
                 tbSelectionScreen.RowStyles.RemoveAt(1);
             }
@@ -434,6 +434,7 @@ namespace Alnevan.Screens.TouchScreens.Common
             {
                 newPageNumber = 1;
             }
+            currentPage = newPageNumber;
 
             DataSet dsSelection = ExecuteQuery(newPageNumber, newPageSize, sqlToExecute, m_IsOrderAsc);
             if (dsSelection.Tables[0].Rows.Count > 0)
@@ -442,7 +443,8 @@ namespace Alnevan.Screens.TouchScreens.Common
             }
             else
             {
-                if (m_IdSelScreen == DEMEnumScreens.ItemScreenInvoker20)
+                // Falls back to all batches once; with none in stock at all the message shows instead.
+                if (m_IdSelScreen == DEMEnumScreens.ItemScreenInvoker20 && sqlToExecute != DEMReception.GetBatchesInStock(null, false))
                 {
                     m_SelectionParam.Clean();
                     bool isAbsoluteMatch;
@@ -460,11 +462,11 @@ namespace Alnevan.Screens.TouchScreens.Common
         {
             string connectionString = ConfigurationManager.ConnectionStrings["SboConnectionStringTest"].ConnectionString;
 
-            SqlConnection myConnection = new SqlConnection(connectionString);
+            using SqlConnection myConnection = new SqlConnection(connectionString);
 
             sql = string.Format("SELECT COUNT(*) FROM ({0}) AS TBL", sql);
 
-            SqlCommand command = new SqlCommand(sql, myConnection);
+            using SqlCommand command = new SqlCommand(sql, myConnection);
 
             myConnection.Open();
 
@@ -533,7 +535,7 @@ namespace Alnevan.Screens.TouchScreens.Common
         private void btnSearch_Click(object sender, EventArgs e)
         {
             SearchSelection(m_QuerySelection, pageSize, 1, true);
-            int recordCount = GetRecordCount(m_QuerySelection);
+            recordCount = GetRecordCount(m_QuerySelection);
 
             GetTotalPages();
         }

@@ -59,8 +59,8 @@ namespace Alnevan.Screens.TouchScreens.Controllers
 
         /// <summary>
         /// Called after ShowScreen returns, which for the first screen is after the modal dialog
-        /// closes. It disposes the form and resets the stack, so the next ShowScreen opens a fresh
-        /// dialog. Returns null if no form exists.
+        /// closes. It disposes the form and the screens on the stack and resets the stack, so the
+        /// next ShowScreen opens a fresh dialog. Returns null if no form exists.
         /// </summary>
         public static SelectedValue GetSelectedValue()
         {
@@ -70,6 +70,10 @@ namespace Alnevan.Screens.TouchScreens.Controllers
                 returnValue = (SelectedValue)frmMain.Tag;
                 frmMain.Dispose();
                 frmMain = null;
+                foreach (DEMSelectionScreenCtrl screen in windowCache)
+                {
+                    screen?.Dispose();
+                }
                 windowCache.Clear();
             }
             return returnValue;
@@ -88,6 +92,7 @@ namespace Alnevan.Screens.TouchScreens.Controllers
 
             if ((windowCache.Count > 0))
             {
+                DisposeDroppedScreens();
                 frmMain.Controls.Clear();
                 frmMain.Controls.Add(windowCache.Pop());
             }
@@ -96,6 +101,20 @@ namespace Alnevan.Screens.TouchScreens.Controllers
                 frmMain.Close();
                 frmMain.Dispose();
                 frmMain = null;
+            }
+        }
+
+        /// <summary>
+        /// Disposes the screens the form shows that the stack does not keep for Back.
+        /// </summary>
+        private static void DisposeDroppedScreens()
+        {
+            for (int i = frmMain.Controls.Count - 1; i >= 0; i--)
+            {
+                if (!windowCache.Contains(frmMain.Controls[i] as DEMSelectionScreenCtrl))
+                {
+                    frmMain.Controls[i].Dispose();
+                }
             }
         }
         #endregion
@@ -303,6 +322,7 @@ namespace Alnevan.Screens.TouchScreens.Controllers
             }
 
 
+            DisposeDroppedScreens();
             frmMain.Controls.Clear();
             frmMain.Controls.Add(selectScreenControl);
             lastScreen = selectScreenControl;
