@@ -119,6 +119,12 @@ namespace Alnevan.Tests
             {
                 Assert.Equal(0, tabs.TabCount);
             }
+            DEMAttributesController none = new DEMAttributesController(null);
+            using (Show(none, null, false, out tabs))
+            {
+                Assert.Equal(0, tabs.TabCount);
+                Assert.Empty(none.GetAttributesWithValues());
+            }
         }
 
         [Fact]

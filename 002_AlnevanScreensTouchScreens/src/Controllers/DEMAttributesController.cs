@@ -133,8 +133,9 @@ namespace Alnevan.Screens.TouchScreens.Controllers
             foreach (DEMAttributesType attribute in attList)
             {
                 // A new group starts its own page and resets the slot and the page suffix. The
-                // null check only matters for the first attribute.
-                if (prevSelecScreenType == null || prevSelecScreenType != attribute.BatchAttributeGroup)
+                // counter check starts the first attribute's page, so attributes without a group
+                // share pages too.
+                if (attributeCounter == 0 || prevSelecScreenType != attribute.BatchAttributeGroup)
                 {
                     isTabPageToMake = true;
                     index = 0;
@@ -386,13 +387,13 @@ namespace Alnevan.Screens.TouchScreens.Controllers
 
         /// <summary>
         /// Only attributes with a non-empty value are returned, so cleared fields are left out and
-        /// not sent as empty values.
+        /// not sent as empty values. After PopulateAttributes with a null list none are returned.
         /// </summary>
         public ItemTransactionalBatchAttributeInfo[] GetAttributesWithValues()
         {
             Collection<ItemTransactionalBatchAttributeInfo> attributesList = new Collection<ItemTransactionalBatchAttributeInfo>();
             ItemTransactionalBatchAttributeInfo batchAttribute;
-            foreach (DEMAttributesType batchAttributesType in m_batchAttributesList)
+            foreach (DEMAttributesType batchAttributesType in m_batchAttributesList ?? Enumerable.Empty<DEMAttributesType>())
             {
                 if (!string.IsNullOrEmpty(batchAttributesType.AttributeValue))
                 {
