@@ -118,16 +118,19 @@ namespace Alnevan.Tests
     public class RecipeProgressBarTests
     {
         /// <summary>
-        /// Paints a 500 px bar with the default band 60..80 of 100 onto a white bitmap.
+        /// Paints a 500 px bar with the default band 60..80 of 100 onto a white bitmap, within the
+        /// clip as a window's paint does.
         /// </summary>
-        private static Bitmap Paint(int value, int accumulated = 0, bool linedUp = false)
+        private static Bitmap Paint(int value, int accumulated = 0, bool linedUp = false, Rectangle? clip = null)
         {
+            Rectangle area = clip ?? new Rectangle(0, 0, 500, 44);
             Bitmap bitmap = new Bitmap(500, 44);
             using (RecipeProgressBar bar = new RecipeProgressBar { Size = new Size(500, 44), Value = value, AcumulatedValue_Uom = accumulated, LinedUp = linedUp, ProductNameLabel = "Beef", QtyWtLabel = "60 kg" })
             using (Graphics g = Graphics.FromImage(bitmap))
             {
                 g.Clear(Color.White);
-                bar.OnPaint(bar, new PaintEventArgs(g, new Rectangle(0, 0, 500, 44)));
+                g.SetClip(area);
+                bar.OnPaint(bar, new PaintEventArgs(g, area));
             }
             return bitmap;
         }
@@ -171,6 +174,29 @@ namespace Alnevan.Tests
             Assert.Equal(alone.GetPixel(360, 40), alone.GetPixel(340, 40));
             Assert.NotEqual(accumulated.GetPixel(360, 40), accumulated.GetPixel(340, 40));
             Assert.Equal(Fill.Filling, FillAtStart(accumulated));
+        }
+
+        [Fact]
+        public void APartlyInvalidatedBarRepaintsItsPartOfTheWholeBar()
+        {
+            Bitmap whole = Paint(70);
+            Bitmap part = Paint(70, clip: new Rectangle(300, 0, 200, 44));
+            Assert.Equal(whole.GetPixel(360, 40), part.GetPixel(360, 40));
+            Assert.Equal(whole.GetPixel(450, 40), part.GetPixel(450, 40));
+        }
+
+        [Fact]
+        public void AnEmptyClipAndASecondDisposeReturn()
+        {
+            RecipeProgressBar bar = new RecipeProgressBar { Size = new Size(0, 44) };
+            using (Bitmap bitmap = new Bitmap(10, 10))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                bar.OnPaint(bar, new PaintEventArgs(g, Rectangle.Empty));
+            }
+            bar.Dispose();
+            bar.Dispose();
+            Assert.True(bar.IsDisposed);
         }
 
         [Fact]

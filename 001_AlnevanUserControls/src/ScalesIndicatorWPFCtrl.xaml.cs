@@ -52,7 +52,7 @@ namespace Alnevan.UserControls
 
         public string TareWeight
         {
-            get { return this.txtTareWeight.Content.ToString(); }
+            get { return this.txtTareWeight.Content?.ToString(); }
             set 
             {
                 this.txtTareWeight.Content = value;

@@ -220,21 +220,25 @@ namespace Alnevan.UserControls
 
         protected override void Dispose(bool disposing)
         {
-            // disposing is checked together with IsDisposed before the parameterless Dispose is
-            // called.
+            // A second Dispose of a control already disposed returns at once.
             if (disposing && IsDisposed)
             {
-                base.Dispose();
+                return;
             }
             base.Dispose(disposing);
             GarbageCollector();
         }
 
         /// <summary>
-        /// Drops the references to brushes, graphics, bitmaps and fonts after base disposal.
+        /// Disposes the brushes and drops the references to brushes, graphics, bitmaps and fonts
+        /// after base disposal.
         /// </summary>
         private void GarbageCollector()
         {
+            foreach (Brush brush in new Brush[] { productNameforeColor, quantitesConsumed, progressBarColorFilling, progressBarColorCompleted, progressBarColorOverweight, segment1, segment2, segment3 })
+            {
+                brush?.Dispose();
+            }
             productNameforeColor = null;
             quantitesConsumed = null; ;
             currentProgressBarColor = null;
@@ -264,17 +268,19 @@ namespace Alnevan.UserControls
             // Code inside try...catch to catch any unexpected error.
             try
             {
-                // Initial setup
-                int clipRectangleWidth = e.ClipRectangle.Width;
-                int clipRectangleHeight = e.ClipRectangle.Height;
-                int clipRectangleY = e.ClipRectangle.Y;
-                int clipRectangleX = e.ClipRectangle.X;
+                // Initial setup: the whole bar is laid out over the control, and the Graphics
+                // keeps the drawing inside the part to repaint.
+                int clipRectangleWidth = ClientRectangle.Width;
+                int clipRectangleHeight = ClientRectangle.Height;
+                int clipRectangleY = ClientRectangle.Y;
+                int clipRectangleX = ClientRectangle.X;
                 gr_FullProgressBar = e.Graphics;
                 numberElementsCounted++;
 
                 // LinedUp switches the unweighed zone to light gray and skips all clamping and
                 // colouring below, so a lined-up bar always draws in the filling colour at its raw
                 // width.
+                segment1?.Dispose();
                 if (m_LinedUp)
                 {
                     // Light gray 
@@ -462,6 +468,10 @@ namespace Alnevan.UserControls
                     gr1_ProgressBar.FillRectangle(currentProgressBarColor, clipRectangleX, clipRectangleY, progressValue, clipRectangleHeight);
                     r1_ProgressBar = new Rectangle(0, 0, progressValue, clipRectangleHeight);
                     gr_FullProgressBar.DrawImage(b1_ProgressBar, r1_ProgressBar, r1_ProgressBar, GraphicsUnit.Pixel);
+                    gr_FullBackgroundZoneZone.Dispose();
+                    b_FullBackgroundZone.Dispose();
+                    gr1_ProgressBar.Dispose();
+                    b1_ProgressBar.Dispose();
 
                     // Re-number elements counted.
                     numberElementsCounted = 0;
@@ -481,9 +491,20 @@ namespace Alnevan.UserControls
 
                     this.Invalidate(localrect);
 
-                    base.OnPaint(e);
+                    // base.OnPaint raises Paint again, so this handler steps out of it meanwhile.
+                    this.Paint -= OnPaint;
+                    try
+                    {
+                        base.OnPaint(e);
+                    }
+                    finally
+                    {
+                        this.Paint += OnPaint;
+                    }
 
                 }
+                // The font made for this paint is released with it.
+                aux_lblFont.Dispose();
             }
             catch (Exception ex)
             {

@@ -91,7 +91,7 @@ namespace Alnevan.UserControls
         {
             get
             {
-                return this.txtTareWeight.Content.ToString();
+                return this.txtTareWeight.Content?.ToString();
             }
             set
             {
