@@ -186,7 +186,7 @@ namespace Alnevan.Tests
         }
 
         [Fact]
-        public void AnEmptyClipAndASecondDisposeReturn()
+        public void AnEmptyBarAndASecondDisposeReturn()
         {
             RecipeProgressBar bar = new RecipeProgressBar { Size = new Size(0, 44) };
             using (Bitmap bitmap = new Bitmap(10, 10))
