@@ -95,12 +95,12 @@ namespace Alnevan.Screens.TouchScreens.Reception
             // number and due date come from that line, not from the PONumber or PODueDate properties.
             if (ScreenID == DEMEnumGoodsReceiptScreen.GRPO) 
             {
-                if (m_GoodsReceiptLines.Count > 0 && !string.IsNullOrEmpty(m_GoodsReceiptLines[0].DocDate))
-                {
-                    lblPODueDateValue.Text = m_GoodsReceiptLines[0].DocDate;
-                }
                 if (m_GoodsReceiptLines.Count > 0)
                 {
+                    if (!string.IsNullOrEmpty(m_GoodsReceiptLines[0].DocDate))
+                    {
+                        lblPODueDateValue.Text = m_GoodsReceiptLines[0].DocDate;
+                    }
                     lblPONumValue.Text = Convert.ToString(m_GoodsReceiptLines[0].BaseEntry);
                 }
             }
