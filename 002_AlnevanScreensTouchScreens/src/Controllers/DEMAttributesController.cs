@@ -113,7 +113,7 @@ namespace Alnevan.Screens.TouchScreens.Controllers
         private Control CloneTabControl(List<DEMAttributesType> attList, TabControl tabAttributesFields, bool isPOLineClosed)
         {
             StringBuilder requiredAttributes = new StringBuilder();
-            string prevSelecScreenType = null;
+            string prevAttributeGroup = null;
             int index = 0;
             int pageCounter = 0;
             bool isTabPageToMake = false;
@@ -135,12 +135,12 @@ namespace Alnevan.Screens.TouchScreens.Controllers
                 // A new group starts its own page and resets the slot and the page suffix. The
                 // counter check starts the first attribute's page, so attributes without a group
                 // share pages too.
-                if (attributeCounter == 0 || prevSelecScreenType != attribute.BatchAttributeGroup)
+                if (attributeCounter == 0 || prevAttributeGroup != attribute.BatchAttributeGroup)
                 {
                     isTabPageToMake = true;
                     index = 0;
                     pageCounter = 0;
-                    prevSelecScreenType = attribute.BatchAttributeGroup;
+                    prevAttributeGroup = attribute.BatchAttributeGroup;
                 }
 
                 //If there are too many attributes without groups in one group they would not be fitted in the same
@@ -161,8 +161,8 @@ namespace Alnevan.Screens.TouchScreens.Controllers
                     nwPage = (TabPage)ControlFactory.CloneCtrl(tabAttributesFields.TabPages[0]);
                     // The group name plus a counter keeps page names unique within a group. The
                     // tab text repeats the group name on each overflow page.
-                    nwPage.Name = prevSelecScreenType + pageCounter;
-                    nwPage.Text = prevSelecScreenType;
+                    nwPage.Name = prevAttributeGroup + pageCounter;
+                    nwPage.Text = prevAttributeGroup;
                     pageCounter++;
                     isTabPageToMake = false;
                 }
@@ -304,9 +304,9 @@ namespace Alnevan.Screens.TouchScreens.Controllers
 
         private void txtSelScreCountries_Click(object sender, EventArgs e)
         {
-            List<string> dataXCells = new List<string>() { "Code", "Name" };
+            List<string> colsToDisplay = new List<string>() { "Code", "Name" };
             Produmex.Foundation.WinGui.TextBox txtControl = (Produmex.Foundation.WinGui.TextBox)sender;
-            DEMSelectionScreensController.ShowScreen(DEMEnumNavigationId.Countries, m_SelectScreenParam, m_CurrentLocalizer, null, dataXCells);
+            DEMSelectionScreensController.ShowScreen(DEMEnumNavigationId.Countries, m_SelectScreenParam, m_CurrentLocalizer, null, colsToDisplay);
             SelectedValue selectedItem = DEMSelectionScreensController.GetSelectedValue();
             if (selectedItem != null)
             {
@@ -320,10 +320,10 @@ namespace Alnevan.Screens.TouchScreens.Controllers
         }
         private void txtSelScrePlants_Click(object sender, EventArgs e)
         {
-            List<string> dataXCells = new List<string>() { "Code", "Name" };
+            List<string> colsToDisplay = new List<string>() { "Code", "Name" };
             Produmex.Foundation.WinGui.TextBox txtControl = (Produmex.Foundation.WinGui.TextBox)sender;
 
-            DEMSelectionScreensController.ShowScreen(DEMEnumNavigationId.Plants, m_SelectScreenParam, m_CurrentLocalizer, null, dataXCells);
+            DEMSelectionScreensController.ShowScreen(DEMEnumNavigationId.Plants, m_SelectScreenParam, m_CurrentLocalizer, null, colsToDisplay);
             SelectedValue selectedItem = DEMSelectionScreensController.GetSelectedValue();
             if (selectedItem != null)
             {
@@ -344,7 +344,7 @@ namespace Alnevan.Screens.TouchScreens.Controllers
         /// <summary>
         /// This method is used to prepare for the selecteddate
         /// </summary>
-        private void GetSelectedDate(Produmex.Foundation.WinGui.TextBox txtControl, ref List<DEMAttributesType> m_batchAttributesList, Localizer currentLocalizer)
+        private void GetSelectedDate(Produmex.Foundation.WinGui.TextBox txtControl, ref List<DEMAttributesType> batchAttributesList, Localizer currentLocalizer)
         {
             DatePicker dateTimeScreen = new DatePicker();
             string pickerValue = dateTimeScreen.GetDatePicker(txtControl.Text, currentLocalizer);
@@ -352,7 +352,7 @@ namespace Alnevan.Screens.TouchScreens.Controllers
             {
                 // This throws if no attribute has a code equal to the text box name. Every branch
                 // of the switch below does the same thing.
-                DEMAttributesType attType = m_batchAttributesList.FirstOrDefault(a => a.oItemBatchAttribute.BatchAttributeCode == txtControl.Name);
+                DEMAttributesType attType = batchAttributesList.FirstOrDefault(a => a.oItemBatchAttribute.BatchAttributeCode == txtControl.Name);
                 switch (attType.oItemBatchAttribute.BatchAttributeCode)
                 {
                     case "BestBeforeDate":
@@ -380,7 +380,7 @@ namespace Alnevan.Screens.TouchScreens.Controllers
             }
             // This runs even when the picker returns nothing, and writes the current text back
             // unchanged.
-            attributesLogic.SetAttributesValuesToList(txtControl.Text, txtControl.Name, ref m_batchAttributesList); 
+            attributesLogic.SetAttributesValuesToList(txtControl.Text, txtControl.Name, ref batchAttributesList); 
            
         }
         #endregion

@@ -27,7 +27,7 @@ namespace Alnevan.Screens.TouchScreens.Controllers
         public static DEMSelectionScreen frmMain = null;
         private static DEMSelectionScreenCtrl lastScreen = null;
 
-        private static DEMSelectionScreenCtrl GetSelectionScreenEx(List<string> countryColsToDisplay, string titleKey, DEMEnumScreens idScreen, string orderBy, string pkField, string pkTag, string query, string lblValue, Localizer currentLocalizer, bool isOrderAsc = true)
+        private static DEMSelectionScreenCtrl GetSelectionScreenEx(List<string> colsToDisplay, string titleKey, DEMEnumScreens idScreen, string orderBy, string pkField, string pkTag, string query, string lblValue, Localizer currentLocalizer, bool isOrderAsc = true)
         {
             DEMSelectionScreenCtrl ctrl = new DEMSelectionScreenCtrl()
             {
@@ -35,7 +35,7 @@ namespace Alnevan.Screens.TouchScreens.Controllers
                 ScreenLocalizer = currentLocalizer,
                 TitleKey = titleKey,
                 OrderBy = orderBy,
-                ColsToDisplay = countryColsToDisplay,
+                ColsToDisplay = colsToDisplay,
                 PKField = pkField,
                 PKTag = pkTag,
                 IsOrderAsc = isOrderAsc,
@@ -136,7 +136,7 @@ namespace Alnevan.Screens.TouchScreens.Controllers
                 selectionParam.SetValuesForSelectionScreen(selectedValue);
             }
 
-            bool selScreenLocked = false;
+            bool isAbsoluteMatch = false;
             DEMSelectionScreenCtrl selectScreenControl = null;
             switch (eventName)
             {
@@ -166,7 +166,7 @@ namespace Alnevan.Screens.TouchScreens.Controllers
                             "SupplierName",
                             "CardName",
                             "SupplierCode",
-                            DEMReception.GetSuppliersOrderByName(selectionParam.GetValueForQuery(out selScreenLocked), selScreenLocked),
+                            DEMReception.GetSuppliersOrderByName(selectionParam.GetValueForQuery(out isAbsoluteMatch), isAbsoluteMatch),
                             selectionParam.GetValueForLabel("All"),
                             screenLocalizer,
                             true);
@@ -184,7 +184,7 @@ namespace Alnevan.Screens.TouchScreens.Controllers
                             "DocDueDate",
                             "DocEntry",
                             "PONumber",
-                            DEMReception.GetPOsOrderByDueDate(selectionParam.GetValueForQuery(out selScreenLocked), selScreenLocked),
+                            DEMReception.GetPOsOrderByDueDate(selectionParam.GetValueForQuery(out isAbsoluteMatch), isAbsoluteMatch),
                             selectionParam.GetValueForLabel("All"),
                             screenLocalizer,
                             true);
@@ -201,7 +201,7 @@ namespace Alnevan.Screens.TouchScreens.Controllers
                             "ItmsGrpCod",
                             "ItemCode",
                             "ItemCode",
-                            DEMReception.GetAllItems(selectionParam.GetValueForQuery(out selScreenLocked), selScreenLocked),
+                            DEMReception.GetAllItems(selectionParam.GetValueForQuery(out isAbsoluteMatch), isAbsoluteMatch),
                             selectionParam.GetValueForLabel("All"),
                             screenLocalizer,
                             true);
@@ -235,7 +235,7 @@ namespace Alnevan.Screens.TouchScreens.Controllers
                             "BatchNumber",
                             "BatchNumber",
                             "BatchNumber",
-                            DEMReception.GetBatchesInStock(selectionParam.GetValueForQuery(out selScreenLocked), selScreenLocked),
+                            DEMReception.GetBatchesInStock(selectionParam.GetValueForQuery(out isAbsoluteMatch), isAbsoluteMatch),
                             selectionParam.GetValueForLabel("All"),
                             screenLocalizer,
                             false);
@@ -252,7 +252,7 @@ namespace Alnevan.Screens.TouchScreens.Controllers
                             "Name",
                             "Code",
                             "Code",
-                            DEMReception.GetCountries(selectionParam.GetEnteredValueCountries(ref selScreenLocked), selScreenLocked),
+                            DEMReception.GetCountries(selectionParam.GetEnteredValueCountries(ref isAbsoluteMatch), isAbsoluteMatch),
                             selectionParam.GetValueForLabel("All"),
                             screenLocalizer,
                             true);
@@ -304,7 +304,7 @@ namespace Alnevan.Screens.TouchScreens.Controllers
                             "SupplierName",
                             "CardName",
                             "SupplierCode",
-                            DEMReception.GetSuppliersOrderByName(selectionParam.GetValueForQuery(out selScreenLocked), selScreenLocked),
+                            DEMReception.GetSuppliersOrderByName(selectionParam.GetValueForQuery(out isAbsoluteMatch), isAbsoluteMatch),
                             selectionParam.GetValueForLabel("All"),
                             screenLocalizer,
                             true);
