@@ -474,8 +474,6 @@ namespace Alnevan.Screens.TouchScreens.Common
 
             myConnection.Close();
 
-            command.Dispose();
-
             return rowCount;
         }
 
@@ -542,10 +540,10 @@ namespace Alnevan.Screens.TouchScreens.Common
 
         private int GetTotalPages()
         {
-            int reminder = recordCount % pageSize;
+            int remainder = recordCount % pageSize;
             int quotient = recordCount / pageSize;
 
-            if (reminder > 0)
+            if (remainder > 0)
             {
                 quotient = quotient + 1;
             }

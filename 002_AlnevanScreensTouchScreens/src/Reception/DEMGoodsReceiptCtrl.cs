@@ -195,15 +195,15 @@ namespace Alnevan.Screens.TouchScreens.Reception
             // DocDate is compared as stored, so it matches only when its letters are already upper
             // case or when the term has no letters.
             string searchTerm = txtSearchGR.Text.ToUpper();
-            int tmpNum;            
+            int searchNumber;            
 
-            // When the term is not a whole number, TryParse leaves tmpNum at 0. Lines whose
+            // When the term is not a whole number, TryParse leaves searchNumber at 0. Lines whose
             // DocEntry is 0 then match every such term. An empty term matches every line with a
             // non-null text field, because Contains("") is true.
-            int.TryParse(searchTerm, out tmpNum);
+            int.TryParse(searchTerm, out searchNumber);
 
             var availableLinesFilteredToSearchTerm = from line in m_GoodsReceiptLines
-                                                     where line.DocEntry == tmpNum ||
+                                                     where line.DocEntry == searchNumber ||
                                                            (line.DocDate != null && line.DocDate.Contains(searchTerm)) ||
                                                            (line.ItemDescription != null && line.ItemDescription.ToUpper().Contains(searchTerm)) ||
                                                            (line.BatchNumber1 != null && line.BatchNumber1.ToUpper().Contains(searchTerm)) ||
@@ -298,9 +298,9 @@ namespace Alnevan.Screens.TouchScreens.Reception
 
         private void txtSearchGR_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // These keys skip the letter-digit filter below: the listed symbols, backspace (8) and
-            // '.' (46). Returning here also skips the Enter check.
-            if (e.KeyChar == '%' || e.KeyChar == '&' || e.KeyChar == '\'' || e.KeyChar == '(' || e.KeyChar == 8 || e.KeyChar == 46)
+            // These keys skip the letter-digit filter below: the listed symbols, backspace and '.'.
+            // Returning here also skips the Enter check.
+            if (e.KeyChar == '%' || e.KeyChar == '&' || e.KeyChar == '\'' || e.KeyChar == '(' || e.KeyChar == '\b' || e.KeyChar == '.')
             {
                 return;
             }
@@ -314,7 +314,7 @@ namespace Alnevan.Screens.TouchScreens.Reception
             }
 
             //keyboard disable
-            if(e.KeyChar == 13)
+            if(e.KeyChar == (char)Keys.Enter)
             {
                 // Enter hides the on-screen keyboard but still reaches the text box.
                 m_keyboard.Visible = false;

@@ -140,7 +140,7 @@ namespace Alnevan.Screens.TouchScreens.Reception
             // Compares the string form with "0", so only an exact zero triggers the fallback;
             // negative values are shown as they are.
             this.m_lblDocEntry.Text = Convert.ToString(this.m_DocEntry) != "0" ? Convert.ToString(this.m_DocEntry) : Convert.ToString(this.m_InternalKey);
-            this.m_lblDocDate.Text = !String.IsNullOrEmpty(this.m_DocDate) ? this.m_DocDate : Convert.ToString(this.m_AdvanceShippingNoteDate);
+            this.m_lblDocDate.Text = !String.IsNullOrEmpty(this.m_DocDate) ? this.m_DocDate : this.m_AdvanceShippingNoteDate;
             this.m_lblItemDescription.Text = m_ItemName;
             this.m_lblSSCC.Text = this.m_SSCC;
             this.m_lblBatch1.Text = this.m_BatchNumber1;
