@@ -165,7 +165,7 @@ namespace Alnevan.UserControls
         SolidBrush segment1 = null;
 
         // Graphics used for each part.
-        Graphics gr_FullBackgroundZoneZone = null;
+        Graphics gr_FullBackgroundZone = null;
         Graphics gr1_ProgressBar = null;
         Graphics gr_FullProgressBar = null;
 
@@ -240,7 +240,7 @@ namespace Alnevan.UserControls
                 brush?.Dispose();
             }
             productNameforeColor = null;
-            quantitesConsumed = null; ;
+            quantitesConsumed = null;
             currentProgressBarColor = null;
             progressBarColorFilling = null;
             progressBarColorCompleted = null;
@@ -248,7 +248,7 @@ namespace Alnevan.UserControls
             segment2 = null;
             segment3 = null;
             segment1 = null;
-            gr_FullBackgroundZoneZone = null;
+            gr_FullBackgroundZone = null;
             gr1_ProgressBar = null;
             b_FullBackgroundZone = null;
             b1_ProgressBar = null;
@@ -317,7 +317,7 @@ namespace Alnevan.UserControls
                 // The acumulated value (specified in the designer)
                 int acumulatedValue = Convert.ToInt32((Convert.ToDouble(m_acumulatedValue_Uom) / Convert.ToDouble(m_maxValue_Uom)) * m_maxValue_Pixel);
                 // The actual value (specified in the designer)
-                int progressValue = Convert.ToInt32((Convert.ToDouble((Value)) / Convert.ToDouble(this.m_maxValue_Uom)) * m_maxValue_Pixel);
+                int progressValue = Convert.ToInt32((Convert.ToDouble(Value) / Convert.ToDouble(this.m_maxValue_Uom)) * m_maxValue_Pixel);
                 // The colour is reset on each paint so a previous green or red state does not
                 // stick once the value drops back below tolerance.
                 currentProgressBarColor = progressBarColorFilling;
@@ -328,9 +328,9 @@ namespace Alnevan.UserControls
                     // Clamping order matters: the overweight test runs first, so a value past the
                     // bar end is drawn full width in red even when it is also below the
                     // accumulated value.
-                    if (progressValue > Convert.ToInt32(m_maxValue_Pixel))
+                    if (progressValue > m_maxValue_Pixel)
                     {
-                        progressValue = Convert.ToInt32(m_maxValue_Pixel);
+                        progressValue = m_maxValue_Pixel;
                         currentProgressBarColor = progressBarColorOverweight;
                     }
                     else if (progressValue <= acumulatedValue)
@@ -402,7 +402,7 @@ namespace Alnevan.UserControls
                 // [Product Name] Font + Text margin
                 Font aux_lblFont = new Font("Verdana", 9.75F, FontStyle.Regular, GraphicsUnit.Point, (byte)(0));
                 float lblProductNameSameMargin = 5;
-                float lblProductName_Margin = (int)lblProductNameSameMargin;
+                float lblProductName_Margin = lblProductNameSameMargin;
 
                 // TRANSLATIONS [EN]:
                 // The progress bar part, not the filling one. But as the background one.
@@ -430,27 +430,27 @@ namespace Alnevan.UserControls
                     // Crear un elemento BITMAP
                     b_FullBackgroundZone = new Bitmap(m_maxValue_Pixel, clipRectangleHeight, PixelFormat.Format32bppArgb);
                     // Pintar sobre 'b'
-                    gr_FullBackgroundZoneZone = Graphics.FromImage(b_FullBackgroundZone);
+                    gr_FullBackgroundZone = Graphics.FromImage(b_FullBackgroundZone);
 
                     // Filling zone.
-                    gr_FullBackgroundZoneZone.FillRectangle(segment1, m_startValue_Uom, clipRectangleY, iWidth_fillingZone, clipRectangleHeight);
+                    gr_FullBackgroundZone.FillRectangle(segment1, m_startValue_Uom, clipRectangleY, iWidth_fillingZone, clipRectangleHeight);
 
                     r_fillingZone = new Rectangle(0, 0, iWidth_fillingZone, clipRectangleHeight);
 
                     // (FIXED) Pintar el texto [Product Name]
-                    gr_FullBackgroundZoneZone.DrawString(m_lblProductName_Text, aux_lblFont, productNameforeColor, lblProductName_Point);
+                    gr_FullBackgroundZone.DrawString(m_lblProductName_Text, aux_lblFont, productNameforeColor, lblProductName_Point);
 
 
                     // Target zone.
-                    gr_FullBackgroundZoneZone.FillRectangle(segment2, minTolerancePixelsValue, clipRectangleY, iWidth_TargetZone, clipRectangleHeight);
+                    gr_FullBackgroundZone.FillRectangle(segment2, minTolerancePixelsValue, clipRectangleY, iWidth_TargetZone, clipRectangleHeight);
 
                     r_TargetZone = new Rectangle(minTolerancePixelsValue, 0, iWidth_TargetZone, clipRectangleHeight);
 
                     // (FIXED) Pintar el texto [Weight Weight to consume]
-                    gr_FullBackgroundZoneZone.DrawString(m_qtyWt_Text, lblDefault_Font, quantitesConsumed, lblQtyWt_Point);
+                    gr_FullBackgroundZone.DrawString(m_qtyWt_Text, lblDefault_Font, quantitesConsumed, lblQtyWt_Point);
 
                     // Overweight zone.
-                    gr_FullBackgroundZoneZone.FillRectangle(segment3, maxTolerancePixelsValue, clipRectangleY, widthEndZone, clipRectangleHeight);
+                    gr_FullBackgroundZone.FillRectangle(segment3, maxTolerancePixelsValue, clipRectangleY, widthEndZone, clipRectangleHeight);
 
                     r_OverweightZone = new Rectangle(maxTolerancePixelsValue, 0, widthEndZone, clipRectangleHeight);
 
@@ -468,7 +468,7 @@ namespace Alnevan.UserControls
                     gr1_ProgressBar.FillRectangle(currentProgressBarColor, clipRectangleX, clipRectangleY, progressValue, clipRectangleHeight);
                     r1_ProgressBar = new Rectangle(0, 0, progressValue, clipRectangleHeight);
                     gr_FullProgressBar.DrawImage(b1_ProgressBar, r1_ProgressBar, r1_ProgressBar, GraphicsUnit.Pixel);
-                    gr_FullBackgroundZoneZone.Dispose();
+                    gr_FullBackgroundZone.Dispose();
                     b_FullBackgroundZone.Dispose();
                     gr1_ProgressBar.Dispose();
                     b1_ProgressBar.Dispose();
